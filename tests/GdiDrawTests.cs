@@ -84,16 +84,19 @@ namespace Tests
         }
 
         [Fact]
-        public void HatchFillBox_MapsSpreadsheetCodes_AndCode1HasNoName()
+        public void HatchFillBox_MapsSpreadsheetCodes_AndCode1FillsSolid()
         {
-            using (Bitmap bmp = White(20, 20))
+            using (Bitmap bmp = White(40, 20))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
                     // 11 は Horizontal：前景（ptnclr 5 青）の横線と背景（clr 3 赤）の行
                     gdi.FillBox(g, 3, "11", 5, 0, 0, 20, 20);
-                    Assert.Throws<ArgumentException>(() => gdi.FillBox(g, 3, "1", 5, 0, 0, 20, 20));
+                    // 1 は単色：名前がないので clr 3 の赤で塗る
+                    gdi.FillBox(g, 3, "1", 5, 20, 0, 20, 20);
                 }
+                for (int y = 0; y < 20; y++)
+                    for (int x = 20; x < 40; x++) Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(x, y).ToArgb());
                 bool blueRow = false, redRow = false;
                 for (int y = 0; y < 20; y++)
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 namespace GdiDraw
 {
     /// <summary>
@@ -78,6 +79,7 @@ namespace GdiDraw
             Rectangle btnRect = new Rectangle(sx, sy, wd, wd);
             SolidBrush brush = new SolidBrush(color);
             g.FillRectangle(brush, btnRect);
+            brush.Dispose();
         }
 
         public void DrawRectPoint(Graphics g, Color color,PointF pnt,float wd)
@@ -87,6 +89,7 @@ namespace GdiDraw
             RectangleF btnRect = new RectangleF(pnt.X -wd/2, pnt.Y-wd/2, wd, wd);
             SolidBrush brush = new SolidBrush(color);
             g.FillRectangle(brush, btnRect);
+            brush.Dispose();
         }
 
         public void DrawPiPoint(Graphics g, Color color, PointF pnt, float wd)
@@ -95,6 +98,7 @@ namespace GdiDraw
             SolidBrush brush = new SolidBrush(color);
 
             g.FillEllipse(brush, btnRect); 
+            brush.Dispose();
 
         }
 
@@ -108,6 +112,7 @@ namespace GdiDraw
             Color c = pcr.ExcelColorToLineColor(color);
             Pen wpen = new Pen(c);
             g.DrawEllipse(wpen, btnRect); 
+            wpen.Dispose();
 
         }
 
@@ -116,6 +121,7 @@ namespace GdiDraw
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             Pen wpen = new Pen(color);
             g.DrawEllipse(wpen, btnRect);
+            wpen.Dispose();
 
         }
 
@@ -129,6 +135,7 @@ namespace GdiDraw
             Pen wpen = new Pen(color);
 
            g.DrawPie(wpen, x, y, wx, wy, start, end);  
+           wpen.Dispose();
         }
 
         /// <summary>
@@ -139,6 +146,7 @@ namespace GdiDraw
             SolidBrush wbrush = new SolidBrush(color);
 
             g.FillPie(wbrush, x, y, wx, wy, start, end);
+            wbrush.Dispose();
         }
 
         /// <summary>
@@ -182,6 +190,7 @@ namespace GdiDraw
                 }
                 LinearGradientBrush lb = new LinearGradientBrush(btnRect, c1, c2, lmode); 
                 g.FillEllipse(lb, btnRect); 
+                lb.Dispose();
             }
 
         }
@@ -193,6 +202,7 @@ namespace GdiDraw
             {
                 SolidBrush brush = new SolidBrush(color);
                 g.FillEllipse(brush, btnRect);
+                brush.Dispose();
             }
             else
             {
@@ -221,6 +231,7 @@ namespace GdiDraw
                 }
                 LinearGradientBrush lb = new LinearGradientBrush(btnRect, c1, c2, lmode);
                 g.FillEllipse(lb, btnRect);
+                lb.Dispose();
             }
 
         }
@@ -265,6 +276,7 @@ namespace GdiDraw
                 }
                 LinearGradientBrush lb = new LinearGradientBrush(btnRect, c1, c2, lmode); 
                 g.FillRectangle(lb, btnRect); 
+                lb.Dispose();
             }
         }
 
@@ -281,6 +293,7 @@ namespace GdiDraw
             {
                 SolidBrush brush = new SolidBrush(color);
                 g.FillRectangle(brush, btnRect2);
+                brush.Dispose();
             }
             else
             {
@@ -351,6 +364,7 @@ namespace GdiDraw
                     g.FillRectangle(lb4, r2); angle = angle + 90;
                     lb5 = new LinearGradientBrush(r1, c1, c2, angle);
                     g.FillRectangle(lb5, r1);
+                    lb2.Dispose(); lb3.Dispose(); lb4.Dispose(); lb5.Dispose();
                     return;
                 }
                 else if (ptn == 6)
@@ -390,6 +404,7 @@ namespace GdiDraw
                     g.FillRectangle(lb4, r2); angle = angle + 90;
                     lb5 = new LinearGradientBrush(r1, c1, c2, angle);
                     g.FillRectangle(lb5, r1);
+                    lb2.Dispose(); lb3.Dispose(); lb4.Dispose(); lb5.Dispose();
                     return;
                 }
                 else if (ptn == 7)
@@ -415,6 +430,7 @@ namespace GdiDraw
                     g.FillRectangle(lb5, r1);
                     lb4 = new LinearGradientBrush(r2, c2, c1, angle);
                     g.FillRectangle(lb4, r2);
+                    lb4.Dispose(); lb5.Dispose();
                     return;
                 }
                 else if (ptn == 8)
@@ -440,6 +456,7 @@ namespace GdiDraw
                     g.FillRectangle(lb4, r2);
                     lb5 = new LinearGradientBrush(r1, c2, c1, angle);
                     g.FillRectangle(lb5, r1);
+                    lb4.Dispose(); lb5.Dispose();
                     return;
                 }
                 else
@@ -450,20 +467,26 @@ namespace GdiDraw
                 // horizontal. Patterns 5 to 8 return early.
                 LinearGradientBrush lb = new LinearGradientBrush(btnRect2, c1, c2, lmode);
                 g.FillRectangle(lb, btnRect2);
+                lb.Dispose();
             }
         }
 
         /// <summary>
         /// ptn is a pattern code or a HatchStyle name. Numeric codes are mapped by
-        /// ExcelPatternToPatternName, and non-numeric text passes through unchanged. Enum.Parse
-        /// throws for any name that is not a HatchStyle member, including the empty result for
-        /// unmapped codes.
+        /// ExcelPatternToPatternName, and non-numeric text passes through unchanged. Code 1 (solid)
+        /// and unmapped codes give an empty name, and the box is filled solid with clr. Enum.Parse
+        /// throws for any other name that is not a HatchStyle member.
         /// </summary>
         public void FillBox(Graphics g, int clr, string ptn, int ptnclr, float x, float y, float wx, float wy)
         {
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
             String pname = ExcelPatternToPatternName(ptn);
+            if (pname == "")
+            {
+                g.FillRectangle(pcr.ExcelColorToBrushColor(clr, "AREA"), btnRect2);
+                return;
+            }
             HatchStyle hst = (HatchStyle)Enum.Parse(typeof(HatchStyle), pname);
             Color c1 = pcr.ExcelColorToLineColor(clr);
             Color c2 = pcr.ExcelColorToLineColor(ptnclr);
@@ -471,6 +494,7 @@ namespace GdiDraw
             HatchBrush hb = new HatchBrush(hst, c2, c1);
 
             g.FillRectangle(hb, btnRect2);
+            hb.Dispose();
         }
         /// <summary>
         /// ptn is passed to Enum.Parse without mapping. A numeric string here is read as a
@@ -486,6 +510,7 @@ namespace GdiDraw
             HatchBrush hb = new HatchBrush(hst, c2, c1);
 
             e.Graphics.FillRectangle(hb, btnRect2); 
+            hb.Dispose();
         }
         public void FillBox(System.Drawing.Printing.PrintPageEventArgs e, Color color, string ptn, Color ptnclr, float x, float y, float wx, float wy)
         {
@@ -497,6 +522,7 @@ namespace GdiDraw
             HatchBrush hb = new HatchBrush(hst, color, ptnclr);
 
             e.Graphics.FillRectangle(hb, btnRect2);
+            hb.Dispose();
         }
 
         /// <summary>
@@ -511,6 +537,7 @@ namespace GdiDraw
             pen = new Pen(c);
 
             g.DrawRectangle(pen,btnRect);
+            pen.Dispose();
         }
 
         public void DrawBox(Graphics g,Color color, int ptn, Color ptnclr, float x, float y, float wx, float wy)
@@ -521,6 +548,7 @@ namespace GdiDraw
             Color c = color;
             pen = new Pen(c);
             g.DrawRectangle(pen, btnRect);
+            pen.Dispose();
         }
 
         public void DrawBox(Graphics g,Color color,Rectangle rct)
@@ -529,6 +557,7 @@ namespace GdiDraw
             Color c = color;
             pen = new Pen(c);
             g.DrawRectangle(pen, rct);
+            pen.Dispose();
         }
         ////矩形領域描画メソッド
         public void DrawBox(Graphics g, Color color, RectangleF rct)
@@ -545,6 +574,7 @@ namespace GdiDraw
                 new PointF(rct.X, rct.Y + rct.Height),
                 };
             g.DrawPolygon(pen, points);
+            pen.Dispose();
         }
 
         public void FillBox(Graphics g, Color color,  RectangleF rct)
@@ -560,6 +590,7 @@ namespace GdiDraw
             // For a simple rectangle, Winding and the default Alternate fill mode give the same
             // result.
             g.FillPolygon(wbrush, points, FillMode.Winding);
+            wbrush.Dispose();
         }
 
 
@@ -571,6 +602,7 @@ namespace GdiDraw
         {
             SolidBrush wbrush = new SolidBrush(color);
             g.FillRectangle(wbrush, rct);
+            wbrush.Dispose();
         }
 
         public void PaintBox(Graphics g, int color, float x, float y, float wx, float wy)
@@ -587,6 +619,7 @@ namespace GdiDraw
             Rectangle btnRect = new Rectangle((int)x, (int)y - 1, (int)wx, (int)wy + 1);
             SolidBrush brush = new SolidBrush(color);
             g.FillRectangle(brush, btnRect);
+            brush.Dispose();
         }
 
         /// <summary>
@@ -615,12 +648,14 @@ namespace GdiDraw
             {
                     wbrush = new SolidBrush(color); ;
                     g.FillPolygon(wbrush, points);
+                    wbrush.Dispose();
                    
             }
             else
             {
                 wbrush = new SolidBrush(color);
                 g.FillPolygon(wbrush, points, FillMode.Winding);
+                wbrush.Dispose();
             }
         }
         public void FillPolygon(Graphics g, Color color, int ptn, Color ptnclr, Point[] points)
@@ -630,12 +665,14 @@ namespace GdiDraw
             {
                 wbrush = new SolidBrush(color); ;
                 g.FillPolygon(wbrush, points);
+                wbrush.Dispose();
 
             }
             else
             {
                 wbrush = new SolidBrush(color);
                 g.FillPolygon(wbrush, points, FillMode.Winding);
+                wbrush.Dispose();
             }
         }
 
@@ -646,6 +683,7 @@ namespace GdiDraw
             Color c = pcr.ExcelColorToLineColor(color);
             wpen = new Pen(c);
             g.DrawPolygon(wpen, points);
+            wpen.Dispose();
         }
 
         /// <summary>
@@ -734,6 +772,7 @@ namespace GdiDraw
 
             }
             g.DrawPolygon(wpen, points);
+            wpen.Dispose();
         }
 
         public void DrawPolygon(Graphics g, Color color, PointF[] points)
@@ -743,6 +782,7 @@ namespace GdiDraw
             Color c = color;
             wpen = new Pen(c);
             g.DrawPolygon(wpen, points);
+            wpen.Dispose();
         }
 
         public void DrawPolygon(Graphics g, Color color, Point[] points)
@@ -752,6 +792,7 @@ namespace GdiDraw
             Color c = color;
             wpen = new Pen(c);
             g.DrawPolygon(wpen, points);
+            wpen.Dispose();
         }
 
         /// <summary>
@@ -795,6 +836,7 @@ namespace GdiDraw
             SolidBrush wbrush = pcr.ExcelColorToBrushColor(color, "STRING");
             Font fnt1 = new Font(fnt, (float)pnt);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
+            fnt1.Dispose(); wsf.Dispose();
 
         }
 
@@ -832,6 +874,7 @@ namespace GdiDraw
             SolidBrush wbrush = new SolidBrush(color);
             Font fnt1 = new Font(fnt, (float)pnt);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
+            fnt1.Dispose(); wbrush.Dispose(); wsf.Dispose();
 
         }
 
@@ -888,6 +931,7 @@ namespace GdiDraw
             Font fnt1 = new Font(fnt, (float)pnt);
             SolidBrush wbrush = pcr.ExcelColorToBrushColor(color, "STRING");
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
+            fnt1.Dispose(); wsf.Dispose();
         }
 
         public void DrawString(Graphics g, string fnt, int pnt, Color color, int posh, int posv, float x, float y, float wx, float wy, String s)
@@ -924,6 +968,7 @@ namespace GdiDraw
             Font fnt1 = new Font(fnt, (float)pnt);
             SolidBrush wbrush = new SolidBrush(color);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
+            fnt1.Dispose(); wbrush.Dispose(); wsf.Dispose();
         }
 
         /// <summary>
@@ -1010,6 +1055,7 @@ namespace GdiDraw
             }
 
             g.DrawLine(wpen, sx, sy, ex, ey);
+            wpen.Dispose();
         }
 
         public void DrawLine(Graphics g,int stl,int wd, Color color, float sx, float sy, float ex, float ey)
@@ -1091,6 +1137,7 @@ namespace GdiDraw
             }
 
             g.DrawLine(wpen, sx, sy, ex, ey);
+            wpen.Dispose();
         }
 
         public void DrawLine(Graphics g, int stl, int wd, Color color, int sx, int sy, int ex, int ey)
@@ -1172,6 +1219,7 @@ namespace GdiDraw
             }
 
             g.DrawLine(wpen, sx, sy, ex, ey);
+            wpen.Dispose();
         }
        
         /// <summary>
@@ -1203,6 +1251,7 @@ namespace GdiDraw
             // on the box edges. A fitted size under 3 gives a zero or negative rectangle.
             Rectangle btnRect = new Rectangle(x + 1, y + 1, wx - 3, wy - 3);
             g.DrawImage(im, btnRect);
+            im.Dispose();
 
         }
 
@@ -1218,14 +1267,16 @@ namespace GdiDraw
             h = currentBitmap1.Height / 2;
 
             Bitmap currentBitmap2 = new Bitmap(currentBitmap1, w, h);
-            currentBitmap2.Save("mypicture2.jpg");
+            currentBitmap2.Save("mypicture2.jpg", ImageFormat.Jpeg);
+            currentBitmap2.Dispose();
+            currentBitmap1.Dispose();
 
         }
 
         /// <summary>
         /// Maps a numeric spreadsheet pattern code to a HatchStyle member name. Text that is not an
         /// integer is returned unchanged, so callers may pass HatchStyle names directly. Code 1 and
-        /// any unknown code return an empty name, which Enum.Parse in the callers rejects.
+        /// any unknown code return an empty name, which FillBox fills solid with the area colour.
         /// </summary>
         public string ExcelPatternToPatternName(string excelnum)
         {

@@ -40,7 +40,7 @@ namespace SimpleGraphV2
 
             //ファイル名設定
             System.DateTime dt = System.DateTime.Now;
-            if (datas[3] == "auto") OutputFilenameTextBox.Text = dt.ToString("yyMMddhhmmss") + "." + datas[0];
+            if (datas[3] == "auto") OutputFilenameTextBox.Text = dt.ToString("yyMMddHHmmss") + "." + datas[0];
             else OutputFilenameTextBox.Text = datas[3];
 
             PicturePanel.Controls.Add(pcb);
@@ -161,6 +161,7 @@ namespace SimpleGraphV2
             {
                 OutputFoldernameTextBox.Text = fbd.SelectedPath;
             }
+            fbd.Dispose();
         }
     }
 }

@@ -153,8 +153,7 @@ namespace Tests
         [Fact]
         public void SavePicture_WritesHalfSizeCopy()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gdidraw_save_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = Ui.TempDir();
             string cwd = Directory.GetCurrentDirectory();
             try
             {

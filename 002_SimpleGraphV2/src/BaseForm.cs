@@ -242,6 +242,7 @@ namespace SimpleGraphV2
             }
 
             WriteGraph(tag, bmp);
+            bmp.Dispose();
             if (tag != "") writemsg = tag;
         }
 

@@ -278,15 +278,15 @@ namespace GdiDraw
         public Color getColorFromInt(int tt)
         {
 
-            byte aa = getByteFromInt(tt, 0);
-            byte bb = getByteFromInt(tt, 1);
-            byte cc = getByteFromInt(tt, 2);
-            byte dd = getByteFromInt(tt, 3);
+            byte a = getByteFromInt(tt, 0);
+            byte r = getByteFromInt(tt, 1);
+            byte g = getByteFromInt(tt, 2);
+            byte b = getByteFromInt(tt, 3);
 
 
             // Color.FromArgb takes the bytes in alpha, red, green, blue order, which matches num 0
             // to 3.
-            return Color.FromArgb(aa, bb, cc, dd);
+            return Color.FromArgb(a, r, g, b);
         }
 
 

@@ -22,12 +22,11 @@ namespace GdiDraw
         /// makes Substring throw, and a non-hex pair makes Convert.ToByte throw.
         /// </summary>
         public Color getColorFromHexString(String s){
-            byte r = Convert.ToByte(s.Substring(0, 2), 16);
-            byte g = Convert.ToByte(s.Substring(2, 2), 16);
-            byte b = Convert.ToByte(s.Substring(4, 2), 16);
-            byte alf = Convert.ToByte(s.Substring(6, 2), 16);
-            Color c = Color.FromArgb(r, g, b, alf);
-            return c;
+            byte a = Convert.ToByte(s.Substring(0, 2), 16);
+            byte r = Convert.ToByte(s.Substring(2, 2), 16);
+            byte g = Convert.ToByte(s.Substring(4, 2), 16);
+            byte b = Convert.ToByte(s.Substring(6, 2), 16);
+            return Color.FromArgb(a, r, g, b);
         }
 
         /// <summary>
@@ -35,14 +34,10 @@ namespace GdiDraw
         /// getHexStringFromColor's partner method reads back. Example: opaque red gives "ffff0000".
         /// </summary>
         public String getHexStringFromColor(Color c){
-            byte orga = c.A;
-            byte orgr = c.R;
-            byte orgg = c.G;
-            byte orgb = c.B;
-            String a = Convert.ToString(orga, 16);
-            String r = Convert.ToString(orgr, 16);
-            String g = Convert.ToString(orgg, 16);
-            String b = Convert.ToString(orgb, 16);
+            String a = Convert.ToString(c.A, 16);
+            String r = Convert.ToString(c.R, 16);
+            String g = Convert.ToString(c.G, 16);
+            String b = Convert.ToString(c.B, 16);
             // Convert.ToString(byte, 16) drops leading zeros, so each single-digit part is padded
             // to keep every field two characters wide. Without the padding, the fixed Substring
             // offsets in getColorFromHexString would misread the string.

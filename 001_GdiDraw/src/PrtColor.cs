@@ -17,8 +17,7 @@ namespace GdiDraw
             {
                 // Positive values above 100 have a zero top byte and so alpha 0. For example,
                 // 16711680 (0x00FF0000) gives fully transparent red, which draws nothing.
-                tmpcolor = new SolidBrush(getColorFromInt(excelnum));
-                return tmpcolor;
+                return new SolidBrush(getColorFromInt(excelnum));
             }
             switch (excelnum) {
                 case 1:
@@ -261,11 +260,7 @@ namespace GdiDraw
             t = t & 0x000000ff;
 
 
-            // The hex string round trip yields the same value as a direct cast. Since t is at most
-            // 255 ("ff"), ToByte cannot overflow.
-            string sa = Convert.ToString(t, 16);
-            byte ssb = Convert.ToByte(sa, 16);
-            return ssb;
+            return (byte)t;
 
         }
 
@@ -301,8 +296,7 @@ namespace GdiDraw
             // method. A positive value above 100 gives alpha 0.
             if (excelnum < 0 || 100 < excelnum) //==============================始
             {
-                tmpcolor = getColorFromInt(excelnum);
-                return tmpcolor;
+                return getColorFromInt(excelnum);
             }
 
             switch (excelnum)

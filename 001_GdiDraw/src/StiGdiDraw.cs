@@ -474,7 +474,6 @@ namespace GdiDraw
         /// </summary>
         public void FillBox(Graphics g, int clr, string ptn, int ptnclr, float x, float y, float wx, float wy)
         {
-            Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
             String pname = ExcelPatternToPatternName(ptn);
             if (pname == "")
@@ -497,7 +496,6 @@ namespace GdiDraw
         /// </summary>
         public void FillBox(System.Drawing.Printing.PrintPageEventArgs e, int clr, string ptn, int ptnclr, float x, float y, float wx, float wy)
         {
-            Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
             HatchStyle hst = (HatchStyle)Enum.Parse(typeof(HatchStyle), ptn);
             Color c1 = pcr.ExcelColorToLineColor(clr);
@@ -509,7 +507,6 @@ namespace GdiDraw
         }
         public void FillBox(System.Drawing.Printing.PrintPageEventArgs e, Color color, string ptn, Color ptnclr, float x, float y, float wx, float wy)
         {
-            Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
             HatchStyle hst = (HatchStyle)Enum.Parse(typeof(HatchStyle), ptn);
             // Unlike the int-colour overloads, color is the hatch foreground and ptnclr is the
@@ -527,7 +524,6 @@ namespace GdiDraw
         {
             Pen pen;
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
-            RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
             Color c = pcr.ExcelColorToLineColor(color);
             pen = new Pen(c);
 
@@ -539,9 +535,7 @@ namespace GdiDraw
         {
             Pen pen;
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
-            RectangleF btnRect2 = new RectangleF(x, y, wx, wy);
-            Color c = color;
-            pen = new Pen(c);
+            pen = new Pen(color);
             g.DrawRectangle(pen, btnRect);
             pen.Dispose();
         }
@@ -549,8 +543,7 @@ namespace GdiDraw
         public void DrawBox(Graphics g,Color color,Rectangle rct)
         {
             Pen pen;
-            Color c = color;
-            pen = new Pen(c);
+            pen = new Pen(color);
             g.DrawRectangle(pen, rct);
             pen.Dispose();
         }
@@ -558,8 +551,7 @@ namespace GdiDraw
         public void DrawBox(Graphics g, Color color, RectangleF rct)
         {
             Pen pen;
-            Color c = color;
-            pen = new Pen(c);
+            pen = new Pen(color);
 
             // 四角形を構成する４頂点を設定
             PointF[] points = new PointF[]{
@@ -641,7 +633,7 @@ namespace GdiDraw
             SolidBrush wbrush;
             if (ptn == 0)
             {
-                    wbrush = new SolidBrush(color); ;
+                    wbrush = new SolidBrush(color);
                     g.FillPolygon(wbrush, points);
                     wbrush.Dispose();
                    
@@ -658,7 +650,7 @@ namespace GdiDraw
             SolidBrush wbrush;
             if (ptn == 0)
             {
-                wbrush = new SolidBrush(color); ;
+                wbrush = new SolidBrush(color);
                 g.FillPolygon(wbrush, points);
                 wbrush.Dispose();
 
@@ -690,8 +682,7 @@ namespace GdiDraw
         {
             Pen wpen;
 
-            Color c = color;
-            wpen = new Pen(c);
+            wpen = new Pen(color);
             switch (stl)
             {
                 case 1://xlContiunbus
@@ -721,8 +712,7 @@ namespace GdiDraw
                 // Replacing the pen's brush with a white DiagonalBrick hatch means the line no
                 // longer shows the chosen colour.
                 case -4119://xldouble
-                    HatchBrush hb = null;
-                    hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
+                    HatchBrush hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
                     wpen.Brush = hb; 
                     break;
                 // These codes, and any unlisted style, keep the pen's default solid dash.
@@ -774,8 +764,7 @@ namespace GdiDraw
         {
             Pen wpen;
 
-            Color c = color;
-            wpen = new Pen(c);
+            wpen = new Pen(color);
             g.DrawPolygon(wpen, points);
             wpen.Dispose();
         }
@@ -784,8 +773,7 @@ namespace GdiDraw
         {
             Pen wpen;
 
-            Color c = color;
-            wpen = new Pen(c);
+            wpen = new Pen(color);
             g.DrawPolygon(wpen, points);
             wpen.Dispose();
         }
@@ -829,7 +817,7 @@ namespace GdiDraw
             // The "STRING" usage is passed so the brush is taken for text rather than for area
             // fills.
             SolidBrush wbrush = pcr.ExcelColorToBrushColor(color, "STRING");
-            Font fnt1 = new Font(fnt, (float)pnt);
+            Font fnt1 = new Font(fnt, pnt);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
             fnt1.Dispose(); wsf.Dispose();
 
@@ -867,7 +855,7 @@ namespace GdiDraw
 
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
             SolidBrush wbrush = new SolidBrush(color);
-            Font fnt1 = new Font(fnt, (float)pnt);
+            Font fnt1 = new Font(fnt, pnt);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
             fnt1.Dispose(); wbrush.Dispose(); wsf.Dispose();
 
@@ -923,7 +911,7 @@ namespace GdiDraw
             }
 
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
-            Font fnt1 = new Font(fnt, (float)pnt);
+            Font fnt1 = new Font(fnt, pnt);
             SolidBrush wbrush = pcr.ExcelColorToBrushColor(color, "STRING");
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
             fnt1.Dispose(); wsf.Dispose();
@@ -960,7 +948,7 @@ namespace GdiDraw
             }
 
             Rectangle btnRect = new Rectangle((int)x, (int)y, (int)wx, (int)wy);
-            Font fnt1 = new Font(fnt, (float)pnt);
+            Font fnt1 = new Font(fnt, pnt);
             SolidBrush wbrush = new SolidBrush(color);
             g.DrawString(s, fnt1, wbrush, btnRect, wsf);
             fnt1.Dispose(); wbrush.Dispose(); wsf.Dispose();
@@ -1004,8 +992,7 @@ namespace GdiDraw
                     wpen.DashStyle = DashStyle.Dot; 
                     break;
                 case -4119://xldouble
-                    HatchBrush hb = null;
-                    hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
+                    HatchBrush hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
                     wpen.Brush = hb; 
                     break;
                 case -4117:
@@ -1057,8 +1044,7 @@ namespace GdiDraw
         {
             Pen wpen;
 
-            Color c = color;
-            wpen = new Pen(c);
+            wpen = new Pen(color);
             switch (stl)
             {
                 case 1://xlContiunbus
@@ -1086,8 +1072,7 @@ namespace GdiDraw
                     wpen.DashStyle = DashStyle.Dot;
                     break;
                 case -4119://xldouble
-                    HatchBrush hb = null;
-                    hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
+                    HatchBrush hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
                     wpen.Brush = hb;
                     break;
                 case -4117:
@@ -1139,8 +1124,7 @@ namespace GdiDraw
         {
             Pen wpen;
 
-            Color c = color;
-            wpen = new Pen(c);
+            wpen = new Pen(color);
             switch (stl)
             {
                 case 1://xlContiunbus
@@ -1168,8 +1152,7 @@ namespace GdiDraw
                     wpen.DashStyle = DashStyle.Dot;
                     break;
                 case -4119://xldouble
-                    HatchBrush hb = null;
-                    hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
+                    HatchBrush hb = new HatchBrush(HatchStyle.DiagonalBrick, Color.White);
                     wpen.Brush = hb;
                     break;
                 case -4117:
@@ -1362,15 +1345,11 @@ namespace GdiDraw
        /// </summary>
        public int scx(double xi)
        {
-           int scx;
-           scx = (int)(xi + CENTERX);
-           return scx;
+           return (int)(xi + CENTERX);
        }
         public int scy(double yi)
         {
-            int scy;
-            scy = (int)((yi + CENTERY));
-            return scy;
+            return (int)(yi + CENTERY);
         }
          /// <summary>
          /// Each transform setter overwrites the whole matrix, so transforms do not compose. Apply

@@ -67,9 +67,7 @@ namespace SimpleGraphV2
         {
             if (rdb.Checked)
             {
-                int dotPos = -1;
-
-                dotPos = OutputFilenameTextBox.Text.IndexOf('.');
+                int dotPos = OutputFilenameTextBox.Text.IndexOf('.');
                 if (dotPos != -1)
                 {
                     OutputFilenameTextBox.Text = OutputFilenameTextBox.Text.Remove(dotPos);

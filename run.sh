@@ -3,10 +3,10 @@
 # 使い方: ./run.sh [データファイル]
 set -e
 top=$(cd "$(dirname "$0")" && pwd)
-exe="$top/002_SimpleGraphV2/bin/Debug/net48/SimpleGraphV2.exe"
-newer=$(find "$top/001_GdiDraw/src" "$top/002_SimpleGraphV2/src" "$top/002_SimpleGraphV2/data" "$top/stubs" -newer "$exe" -type f 2>/dev/null | head -1 || true)
+exe="$top/SimpleGraphV2/bin/Debug/net48/SimpleGraphV2.exe"
+newer=$(find "$top/GdiDraw/src" "$top/SimpleGraphV2/src" "$top/SimpleGraphV2/data" "$top/stubs" -newer "$exe" -type f 2>/dev/null | head -1 || true)
 if [ ! -f "$exe" ] || [ -n "$newer" ]; then
-  dotnet build "$top/002_SimpleGraphV2/SimpleGraphV2.csproj" -nologo -v q >&2
+  dotnet build "$top/SimpleGraphV2/SimpleGraphV2.csproj" -nologo -v q >&2
 fi
 export MONO_IOMAP=all
 exec mono "$exe" "$@"
